@@ -1,4 +1,3 @@
-using Volo.Abp.UI.Navigation;
 
 namespace Zalvotia.Ics.SprayCuring.Web.Menus;
 

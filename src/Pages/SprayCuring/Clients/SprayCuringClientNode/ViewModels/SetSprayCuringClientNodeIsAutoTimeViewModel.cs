@@ -1,5 +1,4 @@
 using System.ComponentModel.DataAnnotations;
-using Zalvotia.Ics.SprayCuring.Resources;
 using Microsoft.AspNetCore.Mvc;
 using Volo.Abp.AspNetCore.Mvc.UI.Bootstrap.TagHelpers.Form;
 

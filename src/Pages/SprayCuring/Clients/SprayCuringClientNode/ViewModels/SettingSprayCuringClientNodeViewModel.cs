@@ -1,7 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 using Zalvotia.Ics.SprayCuring.Enums;
 using Volo.Abp.AspNetCore.Mvc.UI.Bootstrap.TagHelpers.Form;
-using Zalvotia.Ics.SprayCuring.Resources;
 
 namespace Zalvotia.Ics.SprayCuring.Web.Pages.SprayCuring.Clients.SprayCuringClientNode.ViewModels;
 

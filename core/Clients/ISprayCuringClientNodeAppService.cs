@@ -1,0 +1,18 @@
+using Zalvotia.Ics.SprayCuring.Clients.Dtos;
+
+namespace Zalvotia.Ics.SprayCuring.Clients;
+
+public interface ISprayCuringClientNodeAppService
+{
+    Task<SprayCuringClientNodeDto> GetAsync(Guid id);
+
+    Task SetAsync(SprayCuringClientNodeSetWorkTimeDto input);
+
+    Task SetWorkStateAsync(SprayCuringClientNodeSetWorkStateDto input);
+
+    Task SetIsAutoTimeAsync(SetSprayCuringClientNodeIsAutoTimeDto input);
+
+    Task SetRuleAsync(Guid id, SprayCuringClientNodeSetRuleInpurtDto input);
+
+    Task SettingAsync(Guid id, SprayCuringClientNodeSettingInputDto input);
+}
