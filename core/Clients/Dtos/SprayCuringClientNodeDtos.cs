@@ -10,7 +10,7 @@ public class SprayCuringClientNodeDto
 
     public string Name { get; set; } = default!;
 
-    public string? Code { get; set; }
+    public string Code { get; set; } = default!;
 
     public int Order { get; set; }
 
