@@ -1,3 +1,4 @@
+using System.Net;
 using System.Text.RegularExpressions;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
@@ -40,16 +41,35 @@ public class SprayCuringFactory : WebApplicationFactory<Program>
     });
 
     /// <summary>
-    /// GETs a form; then posts the fields with its antiforgery token, as a browser does.
+    /// GETs a page and reads its form's fields as a browser would post them: inputs (checked radios only), the
+    /// selected option of each select, each textarea, and the antiforgery token.
     /// </summary>
-    public async Task<(string Html, Func<Dictionary<string, string>, Task<HttpResponseMessage>> Post)> OpenAsync(string url)
+    public async Task<(string Html, Dictionary<string, string> Fields)> OpenAsync(string url)
     {
         var html = await Browser.GetStringAsync(url);
-        var token = Regex.Match(html, "name=\"__RequestVerificationToken\" type=\"hidden\" value=\"([^\"]+)\"").Groups[1].Value;
-        return (html, fields =>
+        var fields = new Dictionary<string, string>();
+        foreach (Match input in Regex.Matches(html, "<input [^>]*>"))
         {
-            fields["__RequestVerificationToken"] = token;
-            return Browser.PostAsync(url, new FormUrlEncodedContent(fields));
-        });
+            string Attribute(string name) => WebUtility.HtmlDecode(Regex.Match(input.Value, $" {name}=\"([^\"]*)\"").Groups[1].Value);
+            if (Attribute("type") != "radio" || input.Value.Contains("checked"))
+            {
+                fields[Attribute("name")] = Attribute("value");
+            }
+        }
+
+        foreach (Match select in Regex.Matches(html, "<select [^>]*name=\"([^\"]+)\"[^>]*>(.*?)</select>", RegexOptions.Singleline))
+        {
+            fields[select.Groups[1].Value] = Regex.Match(select.Groups[2].Value, "selected=\"selected\" value=\"([^\"]*)\"").Groups[1].Value;
+        }
+
+        foreach (Match textArea in Regex.Matches(html, "<textarea [^>]*name=\"([^\"]+)\"[^>]*>\\s*(.*?)</textarea>", RegexOptions.Singleline))
+        {
+            fields[textArea.Groups[1].Value] = WebUtility.HtmlDecode(textArea.Groups[2].Value);
+        }
+
+        return (html, fields);
     }
+
+    public Task<HttpResponseMessage> PostAsync(string url, Dictionary<string, string> fields) =>
+        Browser.PostAsync(url, new FormUrlEncodedContent(fields));
 }
