@@ -42,7 +42,7 @@ public class SprayCuringFactory : WebApplicationFactory<Program>
 
     /// <summary>
     /// GETs a page and reads its form's fields as a browser would post them: inputs (checked radios only), the
-    /// selected option of each select, each textarea, and the antiforgery token.
+    /// selected (else the first) option of each select, each textarea, and the antiforgery token.
     /// </summary>
     public async Task<(string Html, Dictionary<string, string> Fields)> OpenAsync(string url)
     {
@@ -59,7 +59,8 @@ public class SprayCuringFactory : WebApplicationFactory<Program>
 
         foreach (Match select in Regex.Matches(html, "<select [^>]*name=\"([^\"]+)\"[^>]*>(.*?)</select>", RegexOptions.Singleline))
         {
-            fields[select.Groups[1].Value] = Regex.Match(select.Groups[2].Value, "selected=\"selected\" value=\"([^\"]*)\"").Groups[1].Value;
+            var options = Regex.Matches(select.Groups[2].Value, "<option (selected=\"selected\" )?value=\"([^\"]*)\"");
+            fields[select.Groups[1].Value] = (options.FirstOrDefault(option => option.Groups[1].Success) ?? options[0]).Groups[2].Value;
         }
 
         foreach (Match textArea in Regex.Matches(html, "<textarea [^>]*name=\"([^\"]+)\"[^>]*>\\s*(.*?)</textarea>", RegexOptions.Singleline))

@@ -6,6 +6,10 @@ public interface ISprayCuringClientNodeAppService
 {
     Task<SprayCuringClientNodeDto> GetAsync(Guid id);
 
+    Task CreateAsync(CreateUpdateSprayCuringClientNodeDto input);
+
+    Task UpdateAsync(Guid id, CreateUpdateSprayCuringClientNodeDto input);
+
     Task SetAsync(SprayCuringClientNodeSetWorkTimeDto input);
 
     Task SetWorkStateAsync(SprayCuringClientNodeSetWorkStateDto input);

@@ -13,6 +13,29 @@ public class SprayCuringClientNodeAppService(SprayCuringDbContext dbContext, IOb
     public async Task<SprayCuringClientNodeDto> GetAsync(Guid id) =>
         objectMapper.Map<SprayCuringClientNode, SprayCuringClientNodeDto>(await dbContext.GetAsync<SprayCuringClientNode>(id));
 
+    public async Task CreateAsync(CreateUpdateSprayCuringClientNodeDto input)
+    {
+        var node = new SprayCuringClientNode { Id = Guid.NewGuid(), ClientId = input.ClientId };
+        Write(node, input);
+        dbContext.Add(node);
+        await dbContext.SaveChangesAsync();
+    }
+
+    public async Task UpdateAsync(Guid id, CreateUpdateSprayCuringClientNodeDto input)
+    {
+        Write(await dbContext.GetAsync<SprayCuringClientNode>(id), input);
+        await dbContext.SaveChangesAsync();
+    }
+
+    private static void Write(SprayCuringClientNode node, CreateUpdateSprayCuringClientNodeDto input)
+    {
+        node.Name = input.Name;
+        node.Code = input.Code;
+        node.Order = input.Order;
+        node.ComponentId = input.ComponentId;
+        node.Remark = input.Remark;
+    }
+
     public async Task SetAsync(SprayCuringClientNodeSetWorkTimeDto input)
     {
         var node = await dbContext.GetAsync<SprayCuringClientNode>(input.NodeId);
