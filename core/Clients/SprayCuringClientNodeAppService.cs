@@ -21,9 +21,39 @@ public class SprayCuringClientNodeAppService(SprayCuringDbContext dbContext, IOb
         await dbContext.SaveChangesAsync();
     }
 
-    public async Task UpdateAsync(Guid id, CreateUpdateSprayCuringClientNodeDto input)
+    public Task UpdateAsync(Guid id, CreateUpdateSprayCuringClientNodeDto input) => ChangeAsync(id, node => Write(node, input));
+
+    public Task SetAsync(SprayCuringClientNodeSetWorkTimeDto input) => ChangeAsync(input.NodeId, node =>
     {
-        Write(await dbContext.GetAsync<SprayCuringClientNode>(id), input);
+        node.WorkTime = input.WorkTime;
+        node.WaitTime = input.WaitTime;
+    });
+
+    public Task SetWorkStateAsync(SprayCuringClientNodeSetWorkStateDto input) => ChangeAsync(input.NodeId, node => node.WorkState = input.State);
+
+    public Task SetIsAutoTimeAsync(SetSprayCuringClientNodeIsAutoTimeDto input) => ChangeAsync(input.NodeId, node => node.IsAutoTime = input.IsAutoTime);
+
+    public Task SetRuleAsync(Guid id, SprayCuringClientNodeSetRuleInpurtDto input) => ChangeAsync(id, node =>
+    {
+        node.Rule = input.Rule;
+        node.RuleTime = input.RuleTime;
+        node.RuleCount = input.RuleCount;
+    });
+
+    public Task SettingAsync(Guid id, SprayCuringClientNodeSettingInputDto input) => ChangeAsync(id, node =>
+    {
+        node.WorkState = input.WorkState;
+        node.Rule = input.Rule;
+        node.RuleTime = input.RuleTime;
+        node.RuleCount = input.RuleCount;
+        node.IsAutoTime = input.IsAutoTime;
+        node.WorkTime = input.WorkTime;
+        node.WaitTime = input.WaitTime;
+    });
+
+    private async Task ChangeAsync(Guid id, Action<SprayCuringClientNode> change)
+    {
+        change(await dbContext.GetAsync<SprayCuringClientNode>(id));
         await dbContext.SaveChangesAsync();
     }
 
@@ -34,49 +64,5 @@ public class SprayCuringClientNodeAppService(SprayCuringDbContext dbContext, IOb
         node.Order = input.Order;
         node.ComponentId = input.ComponentId;
         node.Remark = input.Remark;
-    }
-
-    public async Task SetAsync(SprayCuringClientNodeSetWorkTimeDto input)
-    {
-        var node = await dbContext.GetAsync<SprayCuringClientNode>(input.NodeId);
-        node.WorkTime = input.WorkTime;
-        node.WaitTime = input.WaitTime;
-        await dbContext.SaveChangesAsync();
-    }
-
-    public async Task SetWorkStateAsync(SprayCuringClientNodeSetWorkStateDto input)
-    {
-        var node = await dbContext.GetAsync<SprayCuringClientNode>(input.NodeId);
-        node.WorkState = input.State;
-        await dbContext.SaveChangesAsync();
-    }
-
-    public async Task SetIsAutoTimeAsync(SetSprayCuringClientNodeIsAutoTimeDto input)
-    {
-        var node = await dbContext.GetAsync<SprayCuringClientNode>(input.NodeId);
-        node.IsAutoTime = input.IsAutoTime;
-        await dbContext.SaveChangesAsync();
-    }
-
-    public async Task SetRuleAsync(Guid id, SprayCuringClientNodeSetRuleInpurtDto input)
-    {
-        var node = await dbContext.GetAsync<SprayCuringClientNode>(id);
-        node.Rule = input.Rule;
-        node.RuleTime = input.RuleTime;
-        node.RuleCount = input.RuleCount;
-        await dbContext.SaveChangesAsync();
-    }
-
-    public async Task SettingAsync(Guid id, SprayCuringClientNodeSettingInputDto input)
-    {
-        var node = await dbContext.GetAsync<SprayCuringClientNode>(id);
-        node.WorkState = input.WorkState;
-        node.Rule = input.Rule;
-        node.RuleTime = input.RuleTime;
-        node.RuleCount = input.RuleCount;
-        node.IsAutoTime = input.IsAutoTime;
-        node.WorkTime = input.WorkTime;
-        node.WaitTime = input.WaitTime;
-        await dbContext.SaveChangesAsync();
     }
 }
