@@ -19,4 +19,13 @@ public class SprayCuringDbContext(DbContextOptions<SprayCuringDbContext> options
     /// </summary>
     public async Task<TEntity> GetAsync<TEntity>(Guid id) where TEntity : class =>
         await FindAsync<TEntity>(id) ?? throw new KeyNotFoundException($"There is no {typeof(TEntity).Name} with id {id}.");
+
+    /// <summary>
+    /// Finds a row by id as GetAsync does, changes it and saves it.
+    /// </summary>
+    public async Task ChangeAsync<TEntity>(Guid id, Action<TEntity> change) where TEntity : class
+    {
+        change(await GetAsync<TEntity>(id));
+        await SaveChangesAsync();
+    }
 }

@@ -10,10 +10,6 @@ public class SprayCuringClientAppService(SprayCuringDbContext dbContext, IObject
     public async Task<SprayCuringClientDto> GetAsync(Guid id) =>
         objectMapper.Map<SprayCuringClient, SprayCuringClientDto>(await dbContext.GetAsync<SprayCuringClient>(id));
 
-    public async Task SetStateAsync(SprayCuringClientSetClientStateDto input)
-    {
-        var client = await dbContext.GetAsync<SprayCuringClient>(input.ClientId);
-        client.State = input.State;
-        await dbContext.SaveChangesAsync();
-    }
+    public Task SetStateAsync(SprayCuringClientSetClientStateDto input) =>
+        dbContext.ChangeAsync<SprayCuringClient>(input.ClientId, client => client.State = input.State);
 }

@@ -15,9 +15,8 @@ public class SprayCuringClientAutoTimeAppService(SprayCuringDbContext dbContext,
         return dto;
     }
 
-    public async Task UpdateAsync(Guid id, UpdateSprayCuringClientAutoTimeDto input)
+    public Task UpdateAsync(Guid id, UpdateSprayCuringClientAutoTimeDto input) => dbContext.ChangeAsync<SprayCuringClientAutoTime>(id, autoTime =>
     {
-        var autoTime = await dbContext.GetAsync<SprayCuringClientAutoTime>(id);
         autoTime.ClientId = input.ClientId;
         autoTime.WorkTime1 = input.WorkTime1;
         autoTime.WaitTime1 = input.WaitTime1;
@@ -29,6 +28,5 @@ public class SprayCuringClientAutoTimeAppService(SprayCuringDbContext dbContext,
         autoTime.WaitTime4 = input.WaitTime4;
         autoTime.WorkTime5 = input.WorkTime5;
         autoTime.WaitTime5 = input.WaitTime5;
-        await dbContext.SaveChangesAsync();
-    }
+    });
 }

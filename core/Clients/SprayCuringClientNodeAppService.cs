@@ -21,26 +21,26 @@ public class SprayCuringClientNodeAppService(SprayCuringDbContext dbContext, IOb
         await dbContext.SaveChangesAsync();
     }
 
-    public Task UpdateAsync(Guid id, CreateUpdateSprayCuringClientNodeDto input) => ChangeAsync(id, node => Write(node, input));
+    public Task UpdateAsync(Guid id, CreateUpdateSprayCuringClientNodeDto input) => dbContext.ChangeAsync<SprayCuringClientNode>(id, node => Write(node, input));
 
-    public Task SetAsync(SprayCuringClientNodeSetWorkTimeDto input) => ChangeAsync(input.NodeId, node =>
+    public Task SetAsync(SprayCuringClientNodeSetWorkTimeDto input) => dbContext.ChangeAsync<SprayCuringClientNode>(input.NodeId, node =>
     {
         node.WorkTime = input.WorkTime;
         node.WaitTime = input.WaitTime;
     });
 
-    public Task SetWorkStateAsync(SprayCuringClientNodeSetWorkStateDto input) => ChangeAsync(input.NodeId, node => node.WorkState = input.State);
+    public Task SetWorkStateAsync(SprayCuringClientNodeSetWorkStateDto input) => dbContext.ChangeAsync<SprayCuringClientNode>(input.NodeId, node => node.WorkState = input.State);
 
-    public Task SetIsAutoTimeAsync(SetSprayCuringClientNodeIsAutoTimeDto input) => ChangeAsync(input.NodeId, node => node.IsAutoTime = input.IsAutoTime);
+    public Task SetIsAutoTimeAsync(SetSprayCuringClientNodeIsAutoTimeDto input) => dbContext.ChangeAsync<SprayCuringClientNode>(input.NodeId, node => node.IsAutoTime = input.IsAutoTime);
 
-    public Task SetRuleAsync(Guid id, SprayCuringClientNodeSetRuleInpurtDto input) => ChangeAsync(id, node =>
+    public Task SetRuleAsync(Guid id, SprayCuringClientNodeSetRuleInpurtDto input) => dbContext.ChangeAsync<SprayCuringClientNode>(id, node =>
     {
         node.Rule = input.Rule;
         node.RuleTime = input.RuleTime;
         node.RuleCount = input.RuleCount;
     });
 
-    public Task SettingAsync(Guid id, SprayCuringClientNodeSettingInputDto input) => ChangeAsync(id, node =>
+    public Task SettingAsync(Guid id, SprayCuringClientNodeSettingInputDto input) => dbContext.ChangeAsync<SprayCuringClientNode>(id, node =>
     {
         node.WorkState = input.WorkState;
         node.Rule = input.Rule;
@@ -50,12 +50,6 @@ public class SprayCuringClientNodeAppService(SprayCuringDbContext dbContext, IOb
         node.WorkTime = input.WorkTime;
         node.WaitTime = input.WaitTime;
     });
-
-    private async Task ChangeAsync(Guid id, Action<SprayCuringClientNode> change)
-    {
-        change(await dbContext.GetAsync<SprayCuringClientNode>(id));
-        await dbContext.SaveChangesAsync();
-    }
 
     private static void Write(SprayCuringClientNode node, CreateUpdateSprayCuringClientNodeDto input)
     {
