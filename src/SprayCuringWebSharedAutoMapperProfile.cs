@@ -6,10 +6,6 @@ namespace Zalvotia.Ics.SprayCuring.Web
     using Zalvotia.Ics.SprayCuring.Web.Pages.SprayCuring.Clients.SprayCuringClientAutoTime.ViewModels;
     using Zalvotia.Ics.SprayCuring.Web.Pages.SprayCuring.Clients.SprayCuringClientNode.ViewModels;
 
-
-    using ClientSprayCuringClientNodeDto = Zalvotia.Ics.SprayCuring.Clients.Dtos.SprayCuringClientNodeDto;
-
-
     /// <summary>
     /// Maps between service records and page forms. The create and edit node forms share one view
     /// model.
@@ -31,7 +27,7 @@ namespace Zalvotia.Ics.SprayCuring.Web
             // ClientName is filled by the page after mapping (see SettingModalModel). Ignoring it
             // keeps the validate: true check in the module from failing at startup when the node
             // record has no matching member.
-            CreateMap<ClientSprayCuringClientNodeDto, SettingSprayCuringClientNodeViewModel>()
+            CreateMap<SprayCuringClientNodeDto, SettingSprayCuringClientNodeViewModel>()
                 .ForMember(_ => _.ClientName,opts=>opts.Ignore());
         }
     }
