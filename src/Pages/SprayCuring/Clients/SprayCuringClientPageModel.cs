@@ -21,9 +21,9 @@ namespace Zalvotia.Ics.SprayCuring.Web.Pages.SprayCuring.Clients
         {
             var service = LazyServiceProvider.LazyGetRequiredService<ISprayCuringClientAppService>();
 
-            var getRes = await service.GetAsync(ClientId);
+            var client = await service.GetAsync(ClientId);
 
-            this.ClientName = getRes.Name;
+            this.ClientName = client.Name;
         }
     }
 }

@@ -27,14 +27,14 @@ namespace Zalvotia.Ics.SprayCuring.Web.Pages.SprayCuring.Home
         }
         public async Task OnGetAsync()
         {
-            var res = await _clientService.GetAsync(ClientId);
+            var client = await _clientService.GetAsync(ClientId);
 
             // The radio group starts on stopped, not on the controller's current state. The value
             // posted is whatever the user leaves selected.
             ViewModel = new SetStateEditSprayCuringClientViewModel
             {
-                ClientId= res.Id,
-                ClientName= res.Name,
+                ClientId= client.Id,
+                ClientName= client.Name,
                 WorkState=Zalvotia.Ics.SprayCuring.Enums.SparyCuringClientState.stopped
             };
         }

@@ -29,17 +29,17 @@ namespace Zalvotia.Ics.SprayCuring.Web.Pages.SprayCuring.Home
         /// </summary>
         public async Task OnGetAsync(System.Guid clientId)
         {
-            var res = await _service.GetAsync(Id);
+            var node = await _service.GetAsync(Id);
 
-            var client = await _clientService.GetAsync(res.ClientId);
+            var client = await _clientService.GetAsync(node.ClientId);
 
             // WorkState starts on running, not on the node's current state.
             ViewModel = new SetWorkStateEditSprayCuringClientNodeViewModel
             {
-                ClientId=res.ClientId,
+                ClientId=node.ClientId,
                 ClientName=client.Name,
-                Name=res.Name,
-                Code=res.Code,
+                Name=node.Name,
+                Code=node.Code,
                 WorkState=Zalvotia.Ics.SprayCuring.Enums.SparyCuringNodeState.running
             };
         }

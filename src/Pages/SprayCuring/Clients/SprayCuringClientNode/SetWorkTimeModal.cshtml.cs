@@ -38,17 +38,17 @@ public class SetWorkTimeModalModel : SprayCuringClientPageModel
     {
         await this.InitAsync();
 
-        var entity = await this._service.GetAsync(this.Id);
+        var node = await this._service.GetAsync(this.Id);
 
         // Only the editable times come from the form; the name and code are copied in here just
         // for display.
         this.ViewModel = new SetWorkTimeSprayCuringClientNodeViewModel
         {
             ClientName = this.ClientName,
-            Name = entity.Name,
-            Code = entity.Code,
-            WorkTime = entity.WorkTime,
-            WaitTime = entity.WaitTime,
+            Name = node.Name,
+            Code = node.Code,
+            WorkTime = node.WorkTime,
+            WaitTime = node.WaitTime,
         };
     }
 
